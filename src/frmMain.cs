@@ -218,7 +218,7 @@ namespace ClientUpdater
             // into a new bitmap and disposing the original frees the skin file while the copy
             // stays usable. NearestNeighbor stretches it to exactly the given size with no
             // smoothing.
-            Image img = Image.FromFile(path);
+            Image img = Image.FromFile(path.Replace('\\', Path.DirectorySeparatorChar));
             try
             {
                 Bitmap newImage = new Bitmap(size.Width, size.Height);
