@@ -181,5 +181,27 @@ namespace ClientUpdater.Tests
             start.PerformClick();
             Assert.Equal("Game Client has been modified!", Field<Label>("lblState").Text);
         }
+
+        [Fact]
+        public void StartRunsAnUnchangedGameAndCloses()
+        {
+            Open(new Uri(Path.Combine(site, "missing") + "/").AbsoluteUri, 0);
+            string game = Path.Combine(startupPath, "bin", "game.exe");
+            Directory.CreateDirectory(Path.GetDirectoryName(game));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "game.exe"), game);
+            form.settings.GameExe = "game.exe";
+            form.settings.GameHash = ClientChecker.GenerateFileMD5(game);
+            ButtonX start = Field<ButtonX>("startButton");
+            start.Enabled = true;
+
+            start.PerformClick();
+
+            string log = Path.Combine(startupPath, "bin", "game.log");
+            Stopwatch waited = Stopwatch.StartNew();
+            while (!(File.Exists(log) && new FileInfo(log).Length > 0) && waited.ElapsedMilliseconds < 20000)
+                Thread.Sleep(50);
+            Assert.Equal("sel0", File.ReadAllText(log).Trim());
+            Assert.False(form.Visible);
+        }
     }
 }
