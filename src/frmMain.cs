@@ -30,7 +30,17 @@ namespace ClientUpdater
                 return;
             }
 
-            IniXml ini = new IniXml(tr);
+            IniXml ini;
+            try
+            {
+                ini = new IniXml(tr);
+            }
+            catch
+            {
+                // A style file that does not parse is passed on to Init, but the file is closed first.
+                tr.Close();
+                throw;
+            }
 
             int x, y;
             // A location or size pair is applied only when both values parse as integers.
@@ -257,8 +267,9 @@ namespace ClientUpdater
                 Trace.WriteLine(e);
             }
 
-            Thread workerThread = new Thread(new ThreadStart(openWeb));
-            workerThread.Start();
+            // The browser is a control of the UI thread, so the news page is opened there once Load
+            // has returned.
+            this.BeginInvoke(new MethodInvoker(openWeb));
 
             // The timer is started last. Each tick calls updater.Update, which relies on the
             // settings loaded above.
@@ -271,8 +282,10 @@ namespace ClientUpdater
             // for null.
             try
             {
-                WebClient client = new WebClient();
-                return client.DownloadString(address);
+                using (WebClient client = new WebClient())
+                {
+                    return client.DownloadString(address);
+                }
             }
             catch (Exception)
             {
@@ -493,10 +506,8 @@ namespace ClientUpdater
             StreamWriter tr;
             try
             {
-                // This relative path resolves against the current working directory, while loading
-                // uses Application.StartupPath. The two point to the same file only when the
-                // launcher is run from its own folder.
-                tr = new StreamWriter("settings\\config.ini");
+                // Written to the same file that Init loads, whatever the current directory.
+                tr = new StreamWriter(Application.StartupPath + "\\settings\\config.ini");
             }
             catch(Exception e)
             {

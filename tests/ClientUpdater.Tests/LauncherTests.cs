@@ -16,7 +16,7 @@ namespace ClientUpdater.Tests
 {
     /// <summary>
     /// Runs the launcher the way a user does: from Application.StartupPath (under dotnet test, the
-    /// test host's folder) holding the shipped settings/, with that folder as the current directory.
+    /// test host's folder) holding the shipped settings/, started from another folder.
     /// </summary>
     public class LauncherTests : IDisposable
     {
@@ -33,7 +33,7 @@ namespace ClientUpdater.Tests
             foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings")))
                 File.Copy(file, Path.Combine(settingsPath, Path.GetFileName(file)), true);
             Directory.CreateDirectory(site);
-            Environment.CurrentDirectory = startupPath;
+            Environment.CurrentDirectory = site;
         }
 
         public void Dispose()
