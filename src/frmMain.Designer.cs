@@ -27,8 +27,8 @@ namespace  ClientUpdater
         private DevComponents.DotNetBar.ButtonX registerButton;
         private DevComponents.DotNetBar.ButtonX voteButton;
         internal DevComponents.DotNetBar.Controls.ProgressBarX pbFile;
-        private System.Windows.Forms.Label lblFileProgress;
         private System.Windows.Forms.Label lblTotalProgress;
+        private System.Windows.Forms.Label lblFileProgress;
         private Timer AutomateTimer;
 		
 
@@ -52,8 +52,8 @@ namespace  ClientUpdater
             this.registerButton = new DevComponents.DotNetBar.ButtonX();
             this.voteButton = new DevComponents.DotNetBar.ButtonX();
             this.pbFile = new DevComponents.DotNetBar.Controls.ProgressBarX();
-            this.lblFileProgress = new System.Windows.Forms.Label();
             this.lblTotalProgress = new System.Windows.Forms.Label();
+            this.lblFileProgress = new System.Windows.Forms.Label();
             this.AutomateTimer = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.PictureBox1)).BeginInit();
@@ -216,31 +216,31 @@ namespace  ClientUpdater
             this.pbFile.TabStop = false;
             this.pbFile.TextVisible = true;
             // 
-            // lblFileProgress
-            // 
-            this.lblFileProgress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
-                        | System.Windows.Forms.AnchorStyles.Right)));
-            this.lblFileProgress.AutoSize = true;
-            this.lblFileProgress.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.lblFileProgress.Location = new System.Drawing.Point(77, 278);
-            this.lblFileProgress.Name = "lblFileProgress";
-            this.lblFileProgress.Size = new System.Drawing.Size(101, 17);
-            this.lblFileProgress.TabIndex = 33;
-            this.lblFileProgress.Text = "TotalProgress:";
-            this.lblFileProgress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
             // lblTotalProgress
             // 
             this.lblTotalProgress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.lblTotalProgress.AutoSize = true;
             this.lblTotalProgress.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.lblTotalProgress.Location = new System.Drawing.Point(77, 302);
+            this.lblTotalProgress.Location = new System.Drawing.Point(77, 278);
             this.lblTotalProgress.Name = "lblTotalProgress";
-            this.lblTotalProgress.Size = new System.Drawing.Size(91, 17);
-            this.lblTotalProgress.TabIndex = 34;
-            this.lblTotalProgress.Text = "FileProgress:";
+            this.lblTotalProgress.Size = new System.Drawing.Size(101, 17);
+            this.lblTotalProgress.TabIndex = 33;
+            this.lblTotalProgress.Text = "TotalProgress:";
             this.lblTotalProgress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            // 
+            // lblFileProgress
+            // 
+            this.lblFileProgress.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.lblFileProgress.AutoSize = true;
+            this.lblFileProgress.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblFileProgress.Location = new System.Drawing.Point(77, 302);
+            this.lblFileProgress.Name = "lblFileProgress";
+            this.lblFileProgress.Size = new System.Drawing.Size(91, 17);
+            this.lblFileProgress.TabIndex = 34;
+            this.lblFileProgress.Text = "FileProgress:";
+            this.lblFileProgress.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // AutomateTimer
             // 
@@ -251,8 +251,8 @@ namespace  ClientUpdater
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(812, 342);
-            this.Controls.Add(this.lblTotalProgress);
             this.Controls.Add(this.lblFileProgress);
+            this.Controls.Add(this.lblTotalProgress);
             this.Controls.Add(this.pbFile);
             this.Controls.Add(this.startButton);
             this.Controls.Add(this.PictureBox2);
