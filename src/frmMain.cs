@@ -461,7 +461,6 @@ namespace ClientUpdater
                 temp.X = this.Location.X + (e.X - MouseDownX);
                 temp.Y = this.Location.Y + (e.Y - MouseDownY);
                 this.Location = temp;
-                temp = new Point();
             }
         }
 
@@ -533,8 +532,7 @@ namespace ClientUpdater
             wdata.Add("forumurl", new Dictionary<string, string>());
             wdata["forumurl"].Add("site", settings.forumURL);
             wdata.Add("clientver", new Dictionary<string, string>());
-            string launcherver = settings.clientver.ToString();
-            wdata["clientver"].Add("ver", launcherver.ToString());
+            wdata["clientver"].Add("ver", settings.clientver.ToString());
             wdata.Add("patchver", new Dictionary<string, string>());
             wdata["patchver"].Add("ver", settings.patchver.ToString());
 
